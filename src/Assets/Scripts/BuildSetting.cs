@@ -1,0 +1,3 @@
+public class BuildSetting :SingletonBase<BuildSetting>{
+	public string language = "en";
+}
